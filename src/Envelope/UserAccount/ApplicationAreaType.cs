@@ -1,0 +1,59 @@
+namespace Envelope.UserAccount
+{
+    using System.CodeDom.Compiler;
+    using System.Diagnostics;
+    using System.ComponentModel;
+    using System.Xml.Serialization;
+    using System;
+    using System.Runtime.Serialization;
+
+
+    [GeneratedCodeAttribute("xsd", "4.6.81.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace = "http://www.openapplications.org/oagis/9")]
+    [XmlRootAttribute("ApplicationArea", Namespace = "http://www.openapplications.org/oagis/9", IsNullable = false)]
+    [DataContract(Namespace = "http://www.openapplications.org/oagis/9")]
+    public class ApplicationAreaType
+    {
+
+        public SenderType Sender
+        {
+            get;
+            set;
+        }
+
+        [DataMember]
+        [XmlElementAttribute("Receiver")]
+        public ReceiverType[] Receiver
+        {
+            get;
+            set;
+        }
+
+        public string CreationDateTime
+        {
+            get;
+            set;
+        }
+
+        public SignatureType Signature
+        {
+            get;
+            set;
+        }
+
+        public IdentifierType1 BODID
+        {
+            get;
+            set;
+        }
+
+        public UserAreaType UserArea
+        {
+            get;
+            set;
+        }
+    }
+}

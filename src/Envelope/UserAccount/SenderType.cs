@@ -1,0 +1,57 @@
+namespace Envelope.UserAccount
+{
+    using System.CodeDom.Compiler;
+    using System.Diagnostics;
+    using System.ComponentModel;
+    using System.Xml.Serialization;
+    using System;
+    using System.Runtime.Serialization;
+
+
+    [GeneratedCodeAttribute("xsd", "4.6.81.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace = "http://www.openapplications.org/oagis/9")]
+    [XmlRootAttribute("Sender", Namespace = "http://www.openapplications.org/oagis/9", IsNullable = false)]
+    [DataContract(Namespace = "http://www.openapplications.org/oagis/9")]
+    public class SenderType
+    {
+
+        public IdentifierType1 LogicalID
+        {
+            get;
+            set;
+        }
+
+        public IdentifierType1 ComponentID
+        {
+            get;
+            set;
+        }
+
+        public IdentifierType1 TaskID
+        {
+            get;
+            set;
+        }
+
+        public IdentifierType1 ReferenceID
+        {
+            get;
+            set;
+        }
+
+        public ConfirmationResponseCodeType ConfirmationCode
+        {
+            get;
+            set;
+        }
+
+        public IdentifierType1 AuthorizationID
+        {
+            get;
+            set;
+        }
+    }
+}

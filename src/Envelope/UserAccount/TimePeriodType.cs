@@ -1,0 +1,21 @@
+namespace Envelope.UserAccount
+{
+    using System.CodeDom.Compiler;
+    using System.Diagnostics;
+    using System.ComponentModel;
+    using System.Xml.Serialization;
+    using System;
+    using System.Runtime.Serialization;
+
+
+    [GeneratedCodeAttribute("xsd", "4.6.81.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace = "http://www.openapplications.org/oagis/9")]
+    [XmlRootAttribute("TimePeriod", Namespace = "http://www.openapplications.org/oagis/9", IsNullable = false)]
+    [DataContract(Namespace = "http://www.openapplications.org/oagis/9")]
+    public class TimePeriodType : TimePeriodABIEType
+    {
+    }
+}

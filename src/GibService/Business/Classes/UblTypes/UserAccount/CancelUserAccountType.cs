@@ -1,0 +1,25 @@
+namespace GibService.Business.Classes.UblTypes.UserAccount
+{
+    using System.CodeDom.Compiler;
+    using System.Diagnostics;
+    using System.ComponentModel;
+    using System.Xml.Serialization;
+    using System;
+    using System.Runtime.Serialization;
+
+
+
+    [GeneratedCodeAttribute("xsd", "4.6.81.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://www.hr-xml.org/3")]
+    [XmlRootAttribute("CancelUserAccount", Namespace="http://www.hr-xml.org/3", IsNullable=false)]
+    [DataContract(Namespace = "http://www.hr-xml.org/3")]
+    public class CancelUserAccountType : BusinessObjectDocumentType {
+        public CancelUserAccountDataAreaType DataArea {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,47 @@
+namespace GibService.Business.Classes.UblTypes.UserAccount
+{
+    using System.CodeDom.Compiler;
+    using System.Diagnostics;
+    using System.ComponentModel;
+    using System.Xml.Serialization;
+    using System;
+    using System.Runtime.Serialization;
+
+
+    [GeneratedCodeAttribute("xsd", "4.6.81.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThrough()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://www.hr-xml.org/3")]
+    [XmlRootAttribute("Notification", Namespace="http://www.hr-xml.org/3", IsNullable=false)]
+    [DataContract(Namespace = "http://www.hr-xml.org/3")]
+    public class NotificationType {
+        public CodeType1 NotificationScopeCode {
+            get;
+            set;
+        }
+        
+        public bool UseDefaultIndicator {
+            get;
+            set;
+        }
+        
+        [XmlIgnoreAttribute()]
+        public bool UseDefaultIndicatorSpecified {
+            get;
+            set;
+        }
+        
+        [DataMember]
+        [XmlElementAttribute("NotificationMethod")]
+        public CommunicationABIEType[] NotificationMethod {
+            get;
+            set;
+        }
+        
+        public UserAreaType1 UserArea {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace GibService.Business.Classes.UblTypes.UserAccount
+{
+    using System.CodeDom.Compiler;
+    using System.Diagnostics;
+    using System.ComponentModel;
+    using System.Xml.Serialization;
+    using System;
+    using System.Runtime.Serialization;
+
+
+    [GeneratedCodeAttribute("xsd", "4.6.81.0")]
+    [SerializableAttribute()]
+    [DebuggerStepThrough()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace="http://www.hr-xml.org/3")]
+    [XmlRootAttribute("AuthorizedWorkScope", Namespace="http://www.hr-xml.org/3", IsNullable=false)]
+    [DataContract(Namespace = "http://www.hr-xml.org/3")]
+    public class WorkScopeType {
+        public CodeType1 WorkScopeCode {
+            get;
+            set;
+        }
+
+        public string WorkScopeName {
+            get;
+            set;
+        }
+
+        public UserAreaType1 UserArea {
+            get;
+            set;
+        }
+    }
+}

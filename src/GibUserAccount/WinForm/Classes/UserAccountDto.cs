@@ -1,0 +1,20 @@
+using tr.gov.tubitak.uekae.esya.api.asn.x509;
+
+namespace GibUserAccount.WinForm.Classes
+{
+    /// <summary>
+    /// Local model, separate from the generated UserAccountDto of the same name in the GibService
+    /// namespace.
+    /// </summary>
+    public class UserAccountDto
+    {
+        public string Unvan { get; set; }
+        public string Ad { get; set; }
+        public string Soyad { get; set; }
+        public string VknTckn { get; set; }
+        public ECertificate CertificateAttribute { get; set; }
+        public string UserOptionCode { get; set; }
+        public string GondericiBirim { get; set; }
+        public string PostaKutusu { get; set; }
+    }
+}

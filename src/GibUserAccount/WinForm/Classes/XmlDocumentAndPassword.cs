@@ -1,0 +1,15 @@
+using tr.gov.tubitak.uekae.esya.api.asn.x509;
+
+namespace GibUserAccount.WinForm.Classes
+{
+    /// <summary>
+    /// Groups an XML document with a certificate and smart card password so they travel as one
+    /// argument.
+    /// </summary>
+    public class XmlDocumentAndPassword
+    {
+        public System.Xml.XmlDocument XmlDocument { get; set; }
+        public ECertificate Certificate { get; set; }
+        public string SmartCardPass { get; set; }
+    }
+}

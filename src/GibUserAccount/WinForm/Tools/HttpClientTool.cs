@@ -1,0 +1,113 @@
+using System;
+using System.Configuration;
+using System.Net;
+using System.Net.Http;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.Text;
+using System.Threading.Tasks;
+using GibUserAccount.WinForm.Classes.Dtos;
+using GibUserAccount.WinForm.GibService;
+using Newtonsoft.Json;
+
+namespace GibUserAccount.WinForm.Tools
+{
+    /// <summary>
+    /// Helpers for the firm's REST API and the SOAP integration service; both read their addresses
+    /// from appSettings.
+    /// </summary>
+    public static class HttpClientTool
+    {
+        /// <summary>
+        /// endpoint is appended to ApiUrl as is, so one of them must carry the slash. A null body
+        /// sends "{}". Only a 500 response or an exception gives status false; any other status
+        /// code, 4xx included, is deserialized into TData.
+        /// </summary>
+        public static async Task<DataResult<TData>> HttpPostRequest<TData>(string endpoint, string body = null)
+        {
+            try
+            {
+                var httpClient = new HttpClient();
+                var uri = new Uri(ConfigurationManager.AppSettings["ApiUrl"] + endpoint);
+                httpClient.DefaultRequestHeaders.Authorization = null;
+                var reulstContent = new StringContent(body ?? "{}", Encoding.UTF8, "application/json");
+                HttpResponseMessage response = await httpClient.PostAsync(uri, reulstContent);
+                string result = response.Content.ReadAsStringAsync().Result;
+                if (response.StatusCode == HttpStatusCode.InternalServerError)
+                    return new DataResult<TData> { message = result, status = false };
+                else
+                    return new DataResult<TData>
+                    {
+                        data = JsonConvert.DeserializeObject<TData>(response.Content.ReadAsStringAsync().Result.ToString()),
+                        status = true
+                    };
+            }
+            catch (Exception ex)
+            {
+                // An exception with no inner one leaves a trailing space after the message.
+                return new DataResult<TData> { message = ex.Message + " " + ex.InnerException?.Message, status = false };
+            }
+        }
+        /// <summary>
+        /// GİB Client Details
+        /// </summary>
+        public static IIntegration GetGibClient()
+        {
+            var addresUrl = new Uri(ConfigurationManager.AppSettings["GibServisUrl"]);
+            // The binding is picked by searching the whole address for "https", not by its scheme
+            // alone.
+            if (addresUrl.ToString().Contains("https"))
+            {
+                var binding = new BasicHttpsBinding();
+                // 2147483647 is Int32.MaxValue, lifting WCF's 65,536-byte default so large MTOM
+                // messages are accepted. In buffered mode MaxBufferSize must equal
+                // MaxReceivedMessageSize.
+                binding.MaxBufferPoolSize = 2147483647;
+                binding.MaxBufferSize = Int32.MaxValue;
+                binding.MaxReceivedMessageSize = 2147483647;
+                binding.MessageEncoding = WSMessageEncoding.Mtom;
+                var myHeader = AddressHeader.CreateAddressHeader("Content-Type", "", "application/soap+xml;charset=UTF-8;");
+                AddressHeader[] addressHeaders = new AddressHeader[] { myHeader };
+                var endpoint = new EndpointAddress(addresUrl, addressHeaders);
+                var factory = new ChannelFactory<IIntegration>(binding, endpoint);
+                var channel = factory.CreateChannel();
+                return channel;
+            }
+            else
+            {
+                var binding = new BasicHttpBinding();
+                // Same limits as the HTTPS branch; only the binding class differs.
+                binding.MaxBufferPoolSize = 2147483647;
+                binding.MaxBufferSize = Int32.MaxValue;
+                binding.MaxReceivedMessageSize = 2147483647;
+                binding.MessageEncoding = WSMessageEncoding.Mtom;
+                var myHeader = AddressHeader.CreateAddressHeader("Content-Type", "", "application/soap+xml;charset=UTF-8;");
+                AddressHeader[] addressHeaders = new AddressHeader[] { myHeader };
+                var endpoint = new EndpointAddress(addresUrl, addressHeaders);
+                var factory = new ChannelFactory<IIntegration>(binding, endpoint);
+                var channel = factory.CreateChannel();
+                return channel;
+            }
+        }
+
+        /// <summary>
+        /// Unlike GetGibClient, the binding is always BasicHttpBinding whatever the scheme, and no
+        /// address header is added.
+        /// </summary>
+        public static IIntegration GetLocalGibClient()
+        {
+            IntegrationClient integrationClient = new IntegrationClient();
+            integrationClient.Endpoint.Address = new EndpointAddress(ConfigurationManager.AppSettings["GibServisUrl"]);
+            BasicHttpBinding binding = new BasicHttpBinding();
+            binding.MaxBufferPoolSize = 2147483647;
+            binding.MaxBufferSize = Int32.MaxValue;
+            binding.MaxReceivedMessageSize = 2147483647;
+            binding.MessageEncoding = WSMessageEncoding.Mtom;
+            integrationClient.Endpoint.Binding = binding;
+            // Address and binding must be set before this call, since the factory's description is
+            // fixed once it opens.
+            var channel = integrationClient.ChannelFactory.CreateChannel();
+            return channel;
+        }
+    }
+}
