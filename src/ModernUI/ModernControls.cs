@@ -628,25 +628,4 @@ namespace ModernUI
         public RichTextBox MessageRichTextBox => messageRichTextBox;
         public Label MessageLabel => messageLabel;
     }
-
-    #region Enums
-
-    public enum ModernMessageBoxButtons
-    {
-        OK,
-        OKCancel,
-        YesNo,
-        YesNoCancel
-    }
-
-    public enum ModernMessageBoxIcon
-    {
-        Information,
-        Warning,
-        Error,
-        Question,
-        Success
-    }
-
-    #endregion
 }

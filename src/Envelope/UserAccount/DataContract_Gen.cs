@@ -5,7 +5,7 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Diagnostics;
 
-namespace Envelope.UserAccount
+namespace GibService.Business.Classes.UblTypes.UserAccount
 {
     [GeneratedCodeAttribute("xsd", "4.6.81.0")]
     [SerializableAttribute()]

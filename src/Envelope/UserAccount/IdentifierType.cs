@@ -1,4 +1,4 @@
-namespace Envelope.UserAccount
+namespace GibService.Business.Classes.UblTypes.UserAccount
 {
     using System.CodeDom.Compiler;
     using System.Diagnostics;

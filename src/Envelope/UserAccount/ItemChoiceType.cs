@@ -2,7 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.Xml.Serialization;
 
-namespace Envelope.UserAccount
+namespace GibService.Business.Classes.UblTypes.UserAccount
 {
     /// <summary>
     ///     Remarks/

@@ -1,4 +1,4 @@
-using tr.gov.tubitak.uekae.esya.api.asn.x509;
+using System.Security.Cryptography.X509Certificates;
 
 namespace GibUserAccount.WinForm.Classes
 {
@@ -12,7 +12,7 @@ namespace GibUserAccount.WinForm.Classes
         public string Ad { get; set; }
         public string Soyad { get; set; }
         public string VknTckn { get; set; }
-        public ECertificate CertificateAttribute { get; set; }
+        public X509Certificate2 CertificateAttribute { get; set; }
         public string UserOptionCode { get; set; }
         public string GondericiBirim { get; set; }
         public string PostaKutusu { get; set; }

@@ -1,4 +1,4 @@
-using tr.gov.tubitak.uekae.esya.api.asn.x509;
+using System.Security.Cryptography.X509Certificates;
 
 namespace GibUserAccount.WinForm.Classes
 {
@@ -9,7 +9,7 @@ namespace GibUserAccount.WinForm.Classes
     public class XmlDocumentAndPassword
     {
         public System.Xml.XmlDocument XmlDocument { get; set; }
-        public ECertificate Certificate { get; set; }
+        public X509Certificate2 Certificate { get; set; }
         public string SmartCardPass { get; set; }
     }
 }
