@@ -1,37 +1,21 @@
 using GibUserAccount.WinForm.Classes.Dtos;
 using ModernUI;
 using System;
-using System.IO;
+using System.Collections.Generic;
 using System.Text;
 using System.Threading.Tasks;
+using System.Security.Cryptography.Xml;
 using System.Xml;
-using tr.gov.tubitak.uekae.esya.api.common.crypto;
-using tr.gov.tubitak.uekae.esya.api.xmlsignature;
-using tr.gov.tubitak.uekae.esya.api.xmlsignature.config;
-using tr.gov.tubitak.uekae.esya.api.xmlsignature.model;
-using tr.gov.tubitak.uekae.esya.api.xmlsignature.model.xades;
+using GibUserAccount.WinForm.Tools.Xades;
 
 namespace GibUserAccount.WinForm.Tools
 {
 
     /// <summary>
-    /// XAdES counter-signing with the ESYA library and the smart card. Each signature gets a fresh
-    /// Context.
+    /// XAdES counter-signing with XadesSigner and the smart card.
     /// </summary>
     public class SignerManager
     {
-        private string CONFIG;//Imza icin gereken event logging vb ayarlari tutan xml
-        private string BASE_DIR;//Program calisan dizin - xmlsignature.config icerisindeki {CONFIG} ifadesinin bulunmus hali
-
-        public SignerManager()
-        {
-            string configPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SignLibrary", "config", "xmlsignature-config.xml");
-            // This is the working directory, while the config path is based on the application
-            // folder; the two differ when the program is started from another folder.
-            BASE_DIR = Directory.GetCurrentDirectory();
-
-            CONFIG = configPath;
-        }
 
         /// <summary>
         /// Local Sayaç imzalamak için kullanılan fonksiyon.
@@ -42,32 +26,23 @@ namespace GibUserAccount.WinForm.Tools
         {
             //Normal imza işlemleri aşağıdaki gibidir.
             //xmlDocument : XML to be signed
-            Context context = CreateContext();
             var baseImzaXmlParse = "";
-            context.Document = xmlDocument;
 
             // xmlDocument must already hold a signature; the counter signature is made over it.
-            XMLSignature signature = XMLSignature.parse(xmlDocument, context);
+            XadesSigner signature = XadesSigner.Parse(xmlDocument);
 
-            XMLSignature counter_signature = signature.createCounterSignature();
-            // Index 1 is the second reference in SignedInfo. When it has no transforms, a new list
-            // is attached so C14N can be added.
-            Reference signed_documnet_reference = (Reference)counter_signature.SignedInfo.getReference(1);
-            Transforms signed_document_transforms = signed_documnet_reference.getTransforms();
-            if (signed_document_transforms == null)
-            {
-                signed_document_transforms = new Transforms(context);
-                signed_documnet_reference.setTransforms(signed_document_transforms);
-            }
+            XadesSigner counter_signature = signature.CreateCounterSignature();
+            // The transforms of the reference to the countersigned signature value.
+            var signed_document_transforms = counter_signature.CountersignedTransforms;
 
             // Inclusive C14N is added only when missing, compared case-insensitively, so it never
             // appears twice.
             bool isC14NAlreadyExist = false;
             //Farkli transformlar ekliyoruz.
-            for (int i = 0; i < signed_document_transforms.TransformCount; i++)
+            for (int i = 0; i < signed_document_transforms.Count; i++)
             {
-                var ifExists = signed_document_transforms.getTransform(i);
-                if ("http://www.w3.org/TR/2001/REC-xml-c14n-20010315".Equals(ifExists.Algorithm, StringComparison.InvariantCultureIgnoreCase))
+                var ifExists = signed_document_transforms[i];
+                if ("http://www.w3.org/TR/2001/REC-xml-c14n-20010315".Equals(ifExists, StringComparison.InvariantCultureIgnoreCase))
                 {
                     isC14NAlreadyExist = true;
                     break;
@@ -75,18 +50,15 @@ namespace GibUserAccount.WinForm.Tools
             }
             if (!isC14NAlreadyExist)
             {
-                signed_document_transforms.addTransform(new Transform(context, "http://www.w3.org/TR/2001/REC-xml-c14n-20010315"));
+                signed_document_transforms.Add("http://www.w3.org/TR/2001/REC-xml-c14n-20010315");
             }
             // Local time of this machine.
             counter_signature.SigningTime = DateTime.Now;
 
-            counter_signature.SignedInfo.SignatureMethod = SignatureMethod.RSA_SHA256;
-            SignerRole signerRole = new SignerRole(context, new ClaimedRole[] {
-            new ClaimedRole(context, "Tedarikçi")
-            });
-            counter_signature.QualifyingProperties.SignedSignatureProperties.SignerRole = signerRole;
-            BaseSigner counterSinger = SmartCardManager.GetSigner();
-            counter_signature.sign(counterSinger);
+            counter_signature.SignatureMethod = XmlSignatureSuite.Rsa;
+            counter_signature.ClaimedRole = "Tedarikçi";
+            var counterSinger = SmartCardManager.GetSigner();
+            counter_signature.Sign(counterSinger);
 
             // The signed document must contain ProcessUserAccount. Its OuterXml, now carrying the
             // counter signature, becomes the whole content of the envelope's ElementList.
@@ -171,37 +143,33 @@ namespace GibUserAccount.WinForm.Tools
                 xmlCounterDocument.PreserveWhitespace = true;
                 xmlCounterDocument.LoadXml(Encoding.UTF8.GetString(response.data.data));
 
-                Context context = CreateContext();
-                context.Document = xmlCounterDocument;
-                XMLSignature signature = XMLSignature.parse(xmlCounterDocument, context);
-                XMLSignature counter_signature = signature.createCounterSignature();
+                XadesSigner signature = XadesSigner.Parse(xmlCounterDocument);
+                XadesSigner counter_signature = signature.CreateCounterSignature();
                 //Sayit imza zamani
                 counter_signature.SigningTime = DateTime.Now;
                 //Imzalama yontemi olarak sertifikaya gore RSA SHA256 ya da ECDSA SHA384 secilir
                 if (frmGiris.certInfo.PublicKeyAlgorithm == "RSA")
-                    counter_signature.SignedInfo.SignatureMethod = SignatureMethod.RSA_SHA256;
+                    counter_signature.SignatureMethod = XmlSignatureSuite.Rsa;
                 else
-                    counter_signature.SignedInfo.SignatureMethod = SignatureMethod.ECDSA_SHA384;
+                    counter_signature.SignatureMethod = XmlSignatureSuite.Ec;
 
 
                 //Transform listesinde enveloped - sifrelenmemis olmasi ihtimaline karsin enveloped transformu eklenir
-                Transforms counterTransform = new Transforms(context);
-                // With the empty URI passed to addDocument below, the whole document is signed,
+                var counterTransform = new List<string>();
+                // With the empty URI passed to AddDocument below, the whole document is signed,
                 // and the enveloped transform leaves the signature itself out of that digest.
-                counterTransform.addTransform(new Transform(context, "http://www.w3.org/2000/09/xmldsig#enveloped-signature"));
+                counterTransform.Add("http://www.w3.org/2000/09/xmldsig#enveloped-signature");
 
                 //Imzanin alaticagi dokumanlar
-                counter_signature.addDocument("" //imzalanacak elementin id si
-                    , "application/xml" //tipi
+                counter_signature.AddDocument("" //imzalanacak elementin id si
                     , counterTransform //kullanilacak elementlerin donusumu
-                    , DigestMethod.SHA_256 //ozet algoritmasi
-                    , false //gomulu dokuman olup olmayacagi
+                    , SignedXml.XmlDsigSHA256Url //ozet algoritmasi
                     );
 
                 //KeyInfo'nun eklenmesi
-                counter_signature.addKeyInfo(SmartCardManager.GetCertificiate());
-                BaseSigner counterSinger = SmartCardManager.GetSigner();
-                counter_signature.sign(counterSinger);
+                counter_signature.AddKeyInfo(SmartCardManager.GetCertificiate());
+                var counterSinger = SmartCardManager.GetSigner();
+                counter_signature.Sign(counterSinger);
                 // signNodeName must be present in the returned document. Its OuterXml replaces the
                 // whole content of ElementList.
                 var baseImzaXmlParse4 = ((XmlElement)counter_signature.Document.GetElementsByTagName(signNodeName)[0]);
@@ -226,17 +194,6 @@ namespace GibUserAccount.WinForm.Tools
             {
                 return new DataResult<XmlDocument> { status = false, message = ex.Message + " " + ex.InnerException?.Message };
             }
-        }
-
-        /// <summary>
-        /// Paths come from the constructor: BASE_DIR as the base folder, CONFIG as the signature
-        /// config file.
-        /// </summary>
-        private Context CreateContext()
-        {
-            Context context = new Context(BASE_DIR);
-            context.Config = new Config(CONFIG);
-            return context;
         }
     }
 }

@@ -55,6 +55,18 @@ namespace GibUserAccount.WinForm.Tools.Xades
             return _signHashPkcs1V15Sha256(hash);
         }
 
+        /// <summary>
+        /// Mono's RSAPKCS1SignatureFormatter pads the hash itself and hands the padded block here
+        /// instead of calling SignHash. Its last 32 bytes are the SHA-256 hash, which the token
+        /// signs with that same padding.
+        /// </summary>
+        public override byte[] DecryptValue(byte[] rgb)
+        {
+            var hash = new byte[32];
+            Buffer.BlockCopy(rgb, rgb.Length - 32, hash, 0, 32);
+            return _signHashPkcs1V15Sha256(hash);
+        }
+
         public override bool VerifyHash(byte[] hash, byte[] signature, HashAlgorithmName hashAlgorithm, RSASignaturePadding padding)
         {
             throw new NotSupportedException();
