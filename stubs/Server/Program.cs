@@ -18,6 +18,7 @@ var firms = JsonNode.Parse(File.ReadAllText(Path.Combine(data, "firms.json"))).A
 var basvuru = JsonNode.Parse(File.ReadAllText(Path.Combine(data, "basvuru.json"))).AsObject();
 var integrator = X509CertificateLoader.LoadPkcs12FromFile(Path.Combine(state, "integrator.pfx"), "");
 var received = Directory.CreateDirectory(Path.Combine(state, "integration")).FullName;
+var openAccounts = new HashSet<string>(); // accounts the integration service has opened since it started
 
 var listener = new HttpListener();
 listener.Prefixes.Add("http://127.0.0.1:5187/");
@@ -126,8 +127,11 @@ void SendUserAccountXml(HttpListenerContext context, string body)
             (ok, message) = (false, "Zarf " + envelopeId + ": ElementType " + type + " / ElementCount " + count + " ile ElementList (" + string.Join(",", elements.Select(e => e.LocalName)) + ") uyuşmuyor.");
         else if (elements.Any(e => e.GetElementsByTagName("Signature", SignedXml.XmlDsigNamespaceUrl).Count < 2))
             (ok, message) = (false, "Zarf " + envelopeId + ": " + expected + " imzası ve mali mühür/kart sayaç imzası eksik.");
+        else if (Accounts(elements[0]).FirstOrDefault(a => openAccounts.Contains(a) != (type == "CANCELUSERACCOUNT")) is string account)
+            (ok, message) = (false, "Zarf " + envelopeId + ": " + account + " hesabı " + (type == "CANCELUSERACCOUNT" ? "açık değil." : "zaten açık."));
         else
         {
+            foreach (var a in Accounts(elements[0])) { if (type == "CANCELUSERACCOUNT") openAccounts.Remove(a); else openAccounts.Add(a); }
             envelope.Save(Path.Combine(received, envelopeId + ".xml"));
             (ok, message) = (true, "Zarf " + envelopeId + " alındı: " + count + " " + type + ".");
         }
@@ -140,6 +144,10 @@ void SendUserAccountXml(HttpListenerContext context, string body)
     Reply(context, 200, "multipart/related; type=\"application/xop+xml\"; start=\"<http://tempuri.org/0>\"; boundary=\"" + boundary + "\"; start-info=\"text/xml\"",
         "--" + boundary + "\r\nContent-ID: <http://tempuri.org/0>\r\nContent-Transfer-Encoding: 8bit\r\nContent-Type: application/xop+xml;charset=utf-8;type=\"text/xml\"\r\n\r\n" + reply + "\r\n--" + boundary + "--\r\n");
 }
+
+// The accounts a user document names: TCKN/VKN, option code and label.
+static IEnumerable<string> Accounts(XmlElement document) => document.GetElementsByTagName("UserAccount", "http://www.hr-xml.org/3").OfType<XmlElement>()
+    .Select(a => string.Join(" ", new[] { "UserID", "UserOptionCode", "WorkScopeCode" }.Select(n => a.GetElementsByTagName(n, "http://www.hr-xml.org/3")[0]?.InnerText)).Trim());
 
 // The one envelope in a zip sent as base64, and the name of its entry.
 static XmlDocument ReadEnvelope(string zipBase64, out string entryName)
@@ -156,7 +164,9 @@ static XmlDocument ReadEnvelope(string zipBase64, out string entryName)
 void BasvuruSorgula(HttpListenerContext context, string body)
 {
     var value = (string)JsonNode.Parse(body)["value"];
-    if (value != null && basvuru.ContainsKey(value))
+    if (value == null || !(value.Length == 10 || value.Length == 11) || !value.All(char.IsDigit))
+        Reply(context, 400, "application/json", JsonSerializer.Serialize(new { Status = "0", Message = "Geçersiz TCKN/VKN: " + value }));
+    else if (basvuru.ContainsKey(value))
         Json(context, new { Status = "1", Message = "İşlem başarılı.", Result = basvuru[value].ToJsonString() });
     else
         Json(context, new { Status = "0", Message = value + " için başvuru bulunamadı.", Result = (string)null });

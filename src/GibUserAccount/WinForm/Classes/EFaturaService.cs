@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using System.Configuration;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
@@ -49,7 +50,7 @@ namespace GibUserAccount.WinForm.Classes
         {
             try
             {
-                var url = "https://ebelgebasvuru.gib.gov.tr/api/v1/efaturabasvuru/basvuruSorgula";
+                var url = ConfigurationManager.AppSettings["EFaturaBasvuruUrl"] ?? "https://ebelgebasvuru.gib.gov.tr/api/v1/efaturabasvuru/basvuruSorgula";
 
                 // The anonymous member name becomes the JSON key, giving {"value": "..."};
                 // renaming it changes the request body.
