@@ -254,7 +254,8 @@ namespace GibUserAccount.WinForm
 
             var summary = new StringBuilder((isOpen ? "Hesap açma" : "Hesap kapatma") + ": " + request.FirmaHizmetAktivasyonRequestDtoList.Count(r => r.IsSuccess) + " başarılı, " + request.FirmaHizmetAktivasyonRequestDtoList.Count(r => !r.IsSuccess) + " başarısız.\n");
             for (int i = 0; i < rows.Count; i++)
-                summary.Append("\n" + rows[i].HizmetLisansAd + " " + rows[i].MailAdres + ": " + request.FirmaHizmetAktivasyonRequestDtoList[i].ResultMessage);
+                if (!request.FirmaHizmetAktivasyonRequestDtoList[i].IsSuccess)
+                    summary.Append("\n" + rows[i].HizmetLisansAd + " " + rows[i].MailAdres + ": " + request.FirmaHizmetAktivasyonRequestDtoList[i].ResultMessage);
             summary.Append("\n\n" + (report.status ? report.data?.message : report.message));
             ModernMessageBox.Show(this, summary.ToString(), "Sonuç", ModernMessageBoxButtons.OK,
                 request.FirmaHizmetAktivasyonRequestDtoList.All(r => r.IsSuccess) ? ModernMessageBoxIcon.Success : ModernMessageBoxIcon.Warning);
