@@ -110,7 +110,8 @@ string SignEnveloped(XmlDocument document)
 void SendUserAccountXml(HttpListenerContext context, string body)
 {
     var soap = new XmlDocument();
-    soap.LoadXml(body.Substring(body.IndexOf("<s:Envelope", StringComparison.Ordinal), body.IndexOf("</s:Envelope>", StringComparison.Ordinal) + 13 - body.IndexOf("<s:Envelope", StringComparison.Ordinal)));
+    var start = body.IndexOf("<s:Envelope", StringComparison.Ordinal);
+    soap.LoadXml(body.Substring(start, body.IndexOf("</s:Envelope>", StringComparison.Ordinal) + "</s:Envelope>".Length - start));
     var zipBase64 = soap.GetElementsByTagName("SignedXmlByteArrayZip", "http://schemas.datacontract.org/2004/07/GibService.Business.Dtos.RequestDtos")[0]?.InnerText;
     var envelopeId = soap.GetElementsByTagName("envelopeId", "http://tempuri.org/")[0]?.InnerText;
     bool ok; string message;
@@ -139,7 +140,7 @@ void SendUserAccountXml(HttpListenerContext context, string body)
     catch (Exception ex) { (ok, message) = (false, "Zarf " + envelopeId + " okunamadı: " + ex.Message); }
     var reply = "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body><SendUserAccountXmlResponse xmlns=\"http://tempuri.org/\">"
         + "<SendUserAccountXmlResult xmlns:a=\"http://schemas.datacontract.org/2004/07/GibService.Business.Dtos.ResponseDtos\" xmlns:i=\"http://www.w3.org/2001/XMLSchema-instance\">"
-        + "<a:IsSuccess>" + (ok ? "true" : "false") + "</a:IsSuccess><a:Message>" + SecurityElement(message) + "</a:Message></SendUserAccountXmlResult></SendUserAccountXmlResponse></s:Body></s:Envelope>";
+        + "<a:IsSuccess>" + (ok ? "true" : "false") + "</a:IsSuccess><a:Message>" + System.Security.SecurityElement.Escape(message) + "</a:Message></SendUserAccountXmlResult></SendUserAccountXmlResponse></s:Body></s:Envelope>";
     var boundary = "uuid:" + Guid.NewGuid() + "+id=1";
     Reply(context, 200, "multipart/related; type=\"application/xop+xml\"; start=\"<http://tempuri.org/0>\"; boundary=\"" + boundary + "\"; start-info=\"text/xml\"",
         "--" + boundary + "\r\nContent-ID: <http://tempuri.org/0>\r\nContent-Transfer-Encoding: 8bit\r\nContent-Type: application/xop+xml;charset=utf-8;type=\"text/xml\"\r\n\r\n" + reply + "\r\n--" + boundary + "--\r\n");
@@ -171,8 +172,6 @@ void BasvuruSorgula(HttpListenerContext context, string body)
     else
         Json(context, new { Status = "0", Message = value + " için başvuru bulunamadı.", Result = (string)null });
 }
-
-static string SecurityElement(string text) => System.Security.SecurityElement.Escape(text);
 
 static JsonNode Field(JsonObject o, string name) => o.FirstOrDefault(p => string.Equals(p.Key, name, StringComparison.OrdinalIgnoreCase)).Value;
 
