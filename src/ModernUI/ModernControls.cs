@@ -289,7 +289,7 @@ namespace ModernUI
         {
             int iconSize = 32;
             // The bitmap is handed to the PictureBox and stays in use while the dialog is open, so
-            // it is not disposed here.
+            // it is disposed with the dialog, not here.
             var bitmap = new Bitmap(iconSize, iconSize);
 
             using (var g = Graphics.FromImage(bitmap))
@@ -318,6 +318,7 @@ namespace ModernUI
             }
 
             iconPictureBox.Image = bitmap;
+            this.Disposed += (sender, e) => bitmap.Dispose();
         }
 
         private void DrawInfoIcon(Graphics g, int size, Color color)

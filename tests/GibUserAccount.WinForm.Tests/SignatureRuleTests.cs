@@ -29,7 +29,10 @@ namespace GibUserAccount.WinForm.Tests
             var r = new byte[] { 0x00, 0x80 }.Concat(Enumerable.Repeat((byte)0x11, 47)).ToArray(); // 48 bytes + sign byte
             var der = new DerSequence(new DerInteger(new BigInteger(1, r)), new DerInteger(BigInteger.ValueOf(5))).GetEncoded();
 
-            Assert.True(EcdsaSignatureFormats.LooksLikeDer(der));
+            Assert.True(EcdsaSignatureFormats.LooksLikeDer(der, 48));
+            var raw = new byte[96];
+            raw[0] = 0x30;
+            Assert.False(EcdsaSignatureFormats.LooksLikeDer(raw, 48));
             var p1363 = EcdsaSignatureFormats.DerToIeeeP1363(der, 48);
 
             Assert.Equal(96, p1363.Length);

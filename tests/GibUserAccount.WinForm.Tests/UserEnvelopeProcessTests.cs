@@ -1,5 +1,8 @@
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Xml;
+using GibService.Business.Classes.UblTypes.UserAccount;
 using GibUserAccount.WinForm.Classes;
 using GibUserAccount.WinForm.Classes.Business;
 using GibUserAccount.WinForm.Classes.Constants;
@@ -60,6 +63,22 @@ namespace GibUserAccount.WinForm.Tests
         }
 
         [Fact]
+        public void ApplicationArea_KeepsSenderTimeAndSignature_UnderDataContractSerializer()
+        {
+            var area = UserEnvelopeProcess.CreateProcessUserXml(Person(UserOptionCodeConstant.EFatura.UserOptionCode)).ApplicationArea;
+            var serializer = new DataContractSerializer(typeof(ApplicationAreaType));
+            var stream = new MemoryStream();
+            serializer.WriteObject(stream, area);
+            stream.Position = 0;
+
+            var copy = (ApplicationAreaType)serializer.ReadObject(stream);
+
+            Assert.Equal("1234567890", copy.Sender.LogicalID.Value);
+            Assert.Equal(area.CreationDateTime, copy.CreationDateTime);
+            Assert.Equal("Signature", copy.Signature.Any.LocalName);
+        }
+
+        [Fact]
         public void TenDigitVkn_GivesFormattedNameOnly()
         {
             var dto = Person(UserOptionCodeConstant.EFatura.UserOptionCode, "urn:mail:defaultgb@ornek.com.tr");
@@ -75,7 +94,7 @@ namespace GibUserAccount.WinForm.Tests
         }
 
         [Fact]
-        public void BareAccount_IsForEArsivEmmEsmmOnProcess_ButOnlyEArsivOnCancel()
+        public void BareAccount_IsForEArsivEmmEsmm_OnProcessAndCancel()
         {
             foreach (var option in new[] { UserOptionCodeConstant.EArsiv, UserOptionCodeConstant.EMM, UserOptionCodeConstant.ESMM })
             {
@@ -84,11 +103,11 @@ namespace GibUserAccount.WinForm.Tests
                 Assert.Single(process.SelectNodes("//hr:UserAccount", ns));
                 Assert.Null(process.SelectSingleNode("//hr:UserRole", ns));
 
-                var cancel = XmlTool.ProcessAccountToXmlDocument(UserEnvelopeProcess.CreateCancelUserXml(Person(option.UserOptionCode, "urn:mail:gb@ornek.com.tr")));
+                var cancel = XmlTool.ProcessAccountToXmlDocument(UserEnvelopeProcess.CreateCancelUserXml(Person(option.UserOptionCode)));
                 Assert.Equal("CancelUserAccount", cancel.DocumentElement.LocalName);
                 Assert.NotNull(cancel.SelectSingleNode("//hr:DataArea/oa:Cancel", ns));
-                var role = cancel.SelectSingleNode("//hr:UserRole/hr:RoleCode", ns);
-                Assert.Equal(option == UserOptionCodeConstant.EArsiv ? null : "GB", role?.InnerText);
+                Assert.Single(cancel.SelectNodes("//hr:UserAccount", ns));
+                Assert.Null(cancel.SelectSingleNode("//hr:UserRole", ns));
             }
         }
 

@@ -18,6 +18,7 @@ namespace GibService.Business.Classes.UblTypes.UserAccount
     public class ApplicationAreaType
     {
 
+        [DataMember]
         public SenderType Sender
         {
             get;
@@ -32,24 +33,28 @@ namespace GibService.Business.Classes.UblTypes.UserAccount
             set;
         }
 
+        [DataMember]
         public string CreationDateTime
         {
             get;
             set;
         }
 
+        [DataMember]
         public SignatureType Signature
         {
             get;
             set;
         }
 
+        [DataMember]
         public IdentifierType1 BODID
         {
             get;
             set;
         }
 
+        [DataMember]
         public UserAreaType UserArea
         {
             get;

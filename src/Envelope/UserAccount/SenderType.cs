@@ -18,36 +18,42 @@ namespace GibService.Business.Classes.UblTypes.UserAccount
     public class SenderType
     {
 
+        [DataMember]
         public IdentifierType1 LogicalID
         {
             get;
             set;
         }
 
+        [DataMember]
         public IdentifierType1 ComponentID
         {
             get;
             set;
         }
 
+        [DataMember]
         public IdentifierType1 TaskID
         {
             get;
             set;
         }
 
+        [DataMember]
         public IdentifierType1 ReferenceID
         {
             get;
             set;
         }
 
+        [DataMember]
         public ConfirmationResponseCodeType ConfirmationCode
         {
             get;
             set;
         }
 
+        [DataMember]
         public IdentifierType1 AuthorizationID
         {
             get;

@@ -18,6 +18,8 @@ namespace GibUserAccount.WinForm.Tools
     /// </summary>
     public static class HttpClientTool
     {
+        private static readonly HttpClient httpClient = new HttpClient();
+
         /// <summary>
         /// endpoint is appended to ApiUrl as is, so one of them must carry the slash. A null body
         /// sends "{}". Only a 500 response or an exception gives status false; any other status
@@ -27,7 +29,6 @@ namespace GibUserAccount.WinForm.Tools
         {
             try
             {
-                var httpClient = new HttpClient();
                 var uri = new Uri(ConfigurationManager.AppSettings["ApiUrl"] + endpoint);
                 httpClient.DefaultRequestHeaders.Authorization = null;
                 var reulstContent = new StringContent(body ?? "{}", Encoding.UTF8, "application/json");

@@ -49,8 +49,9 @@ namespace GibUserAccount.WinForm.Tools
                 Pair<long, CardType> cardSlotIdPair = SmartOp.getSlotAndCardType(terminal);
                 bsc = new P11SmartCard(cardSlotIdPair.getmObj2());
                 bsc.openSession(cardSlotIdPair.getmObj1());
-                // The certificate is read before login and cached, so a later open keeps the first
-                // certificate found even on another card.
+                // The certificate is read before login; the cache is cleared first, so each open reads
+                // the certificate of the card it opens.
+                mSignatureCert = null;
                 mSignatureCert = getSignatureECertificate(false, false);
                 bsc.login(password);
                 // The signature algorithm follows the key type read earlier from the certificate:

@@ -7,10 +7,6 @@ namespace GibUserAccount.WinForm.Tools
 {
     public class XmlTool
     {
-        /// <summary>
-        /// Any serialization error returns an empty string instead of throwing. Assigning that
-        /// result to InnerXml then throws, because there is no root element.
-        /// </summary>
         public static string XmlSerialize<T>(T input)
         {
             XmlSerializer x = new XmlSerializer(typeof(T));
@@ -33,7 +29,7 @@ namespace GibUserAccount.WinForm.Tools
             }
             catch (Exception)
             {
-                return "";
+                throw;
             }
             finally
             {

@@ -356,8 +356,7 @@ namespace GibUserAccount.WinForm.Classes.Business
         }
 
         /// <summary>
-        /// This mirrors CreateProcessUserXml, except it uses the Cancel verb and applies the
-        /// role-less e-archive branch only to EArsiv.
+        /// This mirrors CreateProcessUserXml, except it uses the Cancel verb.
         /// </summary>
         public static CancelUserAccountType CreateCancelUserXml(UserAccountDto userAccountDto)
         {
@@ -407,7 +406,7 @@ namespace GibUserAccount.WinForm.Classes.Business
             // depends on which DTO fields are set.
             List<UserAccountType> users = new List<UserAccountType>();
             //userAccounttypelar oluşturuluyor 
-            if (userAccountDto.UserOptionCode == UserOptionCodeConstant.EArsiv.UserOptionCode)
+            if (userAccountDto.UserOptionCode == UserOptionCodeConstant.EArsiv.UserOptionCode || userAccountDto.UserOptionCode == UserOptionCodeConstant.EMM.UserOptionCode || userAccountDto.UserOptionCode == UserOptionCodeConstant.ESMM.UserOptionCode)
             {
                 // The e-archive entry has no role or work scope. A set PostaKutusu still adds a PK
                 // entry after it.

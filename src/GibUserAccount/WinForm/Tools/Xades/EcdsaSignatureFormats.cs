@@ -39,12 +39,12 @@ namespace GibUserAccount.WinForm.Tools.Xades
         }
 
         /// <summary>
-        /// Heuristic on the DER SEQUENCE tag 0x30; a raw r||s whose first byte is 0x30 is also
-        /// taken for DER.
+        /// Heuristic on the DER SEQUENCE tag 0x30; a signature of the fixed r||s length is raw,
+        /// whatever its first byte.
         /// </summary>
-        public static bool LooksLikeDer(byte[] signature)
+        public static bool LooksLikeDer(byte[] signature, int coordinateSizeBytes)
         {
-            return signature != null && signature.Length > 0 && signature[0] == 0x30;
+            return signature != null && signature.Length > 0 && signature.Length != coordinateSizeBytes * 2 && signature[0] == 0x30;
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace GibUserAccount.WinForm.Tools.Xades
                 var pubParams = pub.ExportParameters(false);
                 var coordLen = ExternalSigningEcdsa.GetCoordinateSizeBytes(pubParams.Curve);
 
-                if (LooksLikeDer(signatureFromHsm))
+                if (LooksLikeDer(signatureFromHsm, coordLen))
                     return DerToIeeeP1363(signatureFromHsm, coordLen);
 
                 var expectedP1363 = checked(coordLen * 2);

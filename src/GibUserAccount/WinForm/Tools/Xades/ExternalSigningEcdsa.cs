@@ -106,7 +106,7 @@ namespace GibUserAccount.WinForm.Tools.Xades
         /// </summary>
         internal byte[] NormalizeSignatureToIeeeP1363(byte[] signatureFromHsm)
         {
-            if (EcdsaSignatureFormats.LooksLikeDer(signatureFromHsm))
+            if (EcdsaSignatureFormats.LooksLikeDer(signatureFromHsm, _coordinateSizeBytes))
                 return EcdsaSignatureFormats.DerToIeeeP1363(signatureFromHsm, _coordinateSizeBytes);
 
             var expectedLen = checked(_coordinateSizeBytes * 2);

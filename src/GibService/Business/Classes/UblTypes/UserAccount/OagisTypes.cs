@@ -51,6 +51,7 @@ namespace GibService.Business.Classes.UblTypes.UserAccount
     [DataContract(Namespace = "http://www.openapplications.org/oagis/9")]
     public class SignatureType
     {
+        [DataMember]
         [XmlAnyElementAttribute()]
         public XmlElement Any
         {
