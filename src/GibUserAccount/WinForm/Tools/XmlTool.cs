@@ -27,10 +27,6 @@ namespace GibUserAccount.WinForm.Tools
                 sreader = new StreamReader(mStream);
                 return sreader.ReadToEnd();
             }
-            catch (Exception)
-            {
-                throw;
-            }
             finally
             {
                 sreader?.Dispose();
