@@ -41,8 +41,8 @@ namespace GibUserAccount.WinForm.Tools
             //Farkli transformlar ekliyoruz.
             for (int i = 0; i < signed_document_transforms.Count; i++)
             {
-                var ifExists = signed_document_transforms[i];
-                if ("http://www.w3.org/TR/2001/REC-xml-c14n-20010315".Equals(ifExists, StringComparison.InvariantCultureIgnoreCase))
+                var transform = signed_document_transforms[i];
+                if ("http://www.w3.org/TR/2001/REC-xml-c14n-20010315".Equals(transform, StringComparison.InvariantCultureIgnoreCase))
                 {
                     isC14NAlreadyExist = true;
                     break;
@@ -57,29 +57,29 @@ namespace GibUserAccount.WinForm.Tools
 
             counter_signature.SignatureMethod = XmlSignatureSuite.Rsa;
             counter_signature.ClaimedRole = "Tedarikçi";
-            var counterSinger = SmartCardManager.GetSigner();
-            counter_signature.Sign(counterSinger);
+            var counterSigner = SmartCardManager.GetSigner();
+            counter_signature.Sign(counterSigner);
 
             // The signed document must contain ProcessUserAccount. Its OuterXml, now carrying the
             // counter signature, becomes the whole content of the envelope's ElementList.
-            var baseImzaXmlParse4 = ((XmlElement)counter_signature.Document.GetElementsByTagName("ProcessUserAccount")[0]);
-            baseImzaXmlParse += baseImzaXmlParse4.OuterXml;
+            var signedUserAccount = ((XmlElement)counter_signature.Document.GetElementsByTagName("ProcessUserAccount")[0]);
+            baseImzaXmlParse += signedUserAccount.OuterXml;
 
-            var totalCountSign4 = (XmlElement)envelopeXml.GetElementsByTagName("ElementCount")[0];
-            if (totalCountSign4 != null)
+            var totalCountSign = (XmlElement)envelopeXml.GetElementsByTagName("ElementCount")[0];
+            if (totalCountSign != null)
             {
                 // Exactly one element goes into ElementList. When either tag is missing, that step
                 // is skipped without error.
-                totalCountSign4.InnerText = "1";
+                totalCountSign.InnerText = "1";
             }
-            var signatureList4 = (XmlElement)envelopeXml.GetElementsByTagName("ElementList")[0];
-            if (signatureList4 != null)
+            var signatureList = (XmlElement)envelopeXml.GetElementsByTagName("ElementList")[0];
+            if (signatureList != null)
             {
-                signatureList4.InnerXml = baseImzaXmlParse;
+                signatureList.InnerXml = baseImzaXmlParse;
             }
 
-            var xmlPageSettings = envelopeXml.GetElementsByTagName("ProcessUserAccount");
-            foreach (XmlElement xmlElement in xmlPageSettings)
+            var userAccountElements = envelopeXml.GetElementsByTagName("ProcessUserAccount");
+            foreach (XmlElement xmlElement in userAccountElements)
             {
                 // Runs after ElementList is filled, so the inserted copy also gets these
                 // declarations.
@@ -168,12 +168,12 @@ namespace GibUserAccount.WinForm.Tools
 
                 //KeyInfo'nun eklenmesi
                 counter_signature.AddKeyInfo(SmartCardManager.GetCertificiate());
-                var counterSinger = SmartCardManager.GetSigner();
-                counter_signature.Sign(counterSinger);
+                var counterSigner = SmartCardManager.GetSigner();
+                counter_signature.Sign(counterSigner);
                 // signNodeName must be present in the returned document. Its OuterXml replaces the
                 // whole content of ElementList.
-                var baseImzaXmlParse4 = ((XmlElement)counter_signature.Document.GetElementsByTagName(signNodeName)[0]);
-                signatureListString += baseImzaXmlParse4.OuterXml;
+                var signedUserAccount = ((XmlElement)counter_signature.Document.GetElementsByTagName(signNodeName)[0]);
+                signatureListString += signedUserAccount.OuterXml;
                 var signatureList = (XmlElement)outXmlDocument.GetElementsByTagName("ElementList")[0];
                 if (signatureList != null)
                 {
@@ -181,8 +181,8 @@ namespace GibUserAccount.WinForm.Tools
                 }
 
                 // Runs after insertion, so the new element gets the declarations too.
-                var xmlPageSettings = outXmlDocument.GetElementsByTagName(signNodeName);
-                foreach (XmlElement xmlElement in xmlPageSettings)
+                var userAccountElements = outXmlDocument.GetElementsByTagName(signNodeName);
+                foreach (XmlElement xmlElement in userAccountElements)
                 {
                     xmlElement.SetAttribute("xmlns:xsi", "http://www.w3.org/2001/XMLSchema-instance");
                     xmlElement.SetAttribute("xmlns:xsd", "http://www.w3.org/2001/XMLSchema");
