@@ -31,15 +31,15 @@ namespace GibUserAccount.WinForm.Tools
             {
                 var uri = new Uri(ConfigurationManager.AppSettings["ApiUrl"] + endpoint);
                 httpClient.DefaultRequestHeaders.Authorization = null;
-                var reulstContent = new StringContent(body ?? "{}", Encoding.UTF8, "application/json");
-                HttpResponseMessage response = await httpClient.PostAsync(uri, reulstContent);
+                var requestContent = new StringContent(body ?? "{}", Encoding.UTF8, "application/json");
+                HttpResponseMessage response = await httpClient.PostAsync(uri, requestContent);
                 string result = response.Content.ReadAsStringAsync().Result;
                 if (response.StatusCode == HttpStatusCode.InternalServerError)
                     return new DataResult<TData> { message = result, status = false };
                 else
                     return new DataResult<TData>
                     {
-                        data = JsonConvert.DeserializeObject<TData>(response.Content.ReadAsStringAsync().Result.ToString()),
+                        data = JsonConvert.DeserializeObject<TData>(result),
                         status = true
                     };
             }
@@ -60,34 +60,31 @@ namespace GibUserAccount.WinForm.Tools
             if (addresUrl.ToString().Contains("https"))
             {
                 var binding = new BasicHttpsBinding();
-                // 2147483647 is Int32.MaxValue, lifting WCF's 65,536-byte default so large MTOM
-                // messages are accepted. In buffered mode MaxBufferSize must equal
-                // MaxReceivedMessageSize.
-                binding.MaxBufferPoolSize = 2147483647;
+                // Int32.MaxValue lifts WCF's 65,536-byte default so large MTOM messages are
+                // accepted. In buffered mode MaxBufferSize must equal MaxReceivedMessageSize.
+                binding.MaxBufferPoolSize = Int32.MaxValue;
                 binding.MaxBufferSize = Int32.MaxValue;
-                binding.MaxReceivedMessageSize = 2147483647;
+                binding.MaxReceivedMessageSize = Int32.MaxValue;
                 binding.MessageEncoding = WSMessageEncoding.Mtom;
                 var myHeader = AddressHeader.CreateAddressHeader("Content-Type", "", "application/soap+xml;charset=UTF-8;");
                 AddressHeader[] addressHeaders = new AddressHeader[] { myHeader };
                 var endpoint = new EndpointAddress(addresUrl, addressHeaders);
                 var factory = new ChannelFactory<IIntegration>(binding, endpoint);
-                var channel = factory.CreateChannel();
-                return channel;
+                return factory.CreateChannel();
             }
             else
             {
                 var binding = new BasicHttpBinding();
                 // Same limits as the HTTPS branch; only the binding class differs.
-                binding.MaxBufferPoolSize = 2147483647;
+                binding.MaxBufferPoolSize = Int32.MaxValue;
                 binding.MaxBufferSize = Int32.MaxValue;
-                binding.MaxReceivedMessageSize = 2147483647;
+                binding.MaxReceivedMessageSize = Int32.MaxValue;
                 binding.MessageEncoding = WSMessageEncoding.Mtom;
                 var myHeader = AddressHeader.CreateAddressHeader("Content-Type", "", "application/soap+xml;charset=UTF-8;");
                 AddressHeader[] addressHeaders = new AddressHeader[] { myHeader };
                 var endpoint = new EndpointAddress(addresUrl, addressHeaders);
                 var factory = new ChannelFactory<IIntegration>(binding, endpoint);
-                var channel = factory.CreateChannel();
-                return channel;
+                return factory.CreateChannel();
             }
         }
 
@@ -100,15 +97,14 @@ namespace GibUserAccount.WinForm.Tools
             IntegrationClient integrationClient = new IntegrationClient();
             integrationClient.Endpoint.Address = new EndpointAddress(ConfigurationManager.AppSettings["GibServisUrl"]);
             BasicHttpBinding binding = new BasicHttpBinding();
-            binding.MaxBufferPoolSize = 2147483647;
+            binding.MaxBufferPoolSize = Int32.MaxValue;
             binding.MaxBufferSize = Int32.MaxValue;
-            binding.MaxReceivedMessageSize = 2147483647;
+            binding.MaxReceivedMessageSize = Int32.MaxValue;
             binding.MessageEncoding = WSMessageEncoding.Mtom;
             integrationClient.Endpoint.Binding = binding;
             // Address and binding must be set before this call, since the factory's description is
             // fixed once it opens.
-            var channel = integrationClient.ChannelFactory.CreateChannel();
-            return channel;
+            return integrationClient.ChannelFactory.CreateChannel();
         }
     }
 }
