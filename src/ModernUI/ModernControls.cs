@@ -510,13 +510,11 @@ namespace ModernUI
             // Her highlight'a özel format uygula
             foreach (var highlight in highlights)
             {
-                var tuple = highlight; // Mevcut elemanı al
-
                 // A null colour falls back to the normal text colour.
-                messageRichTextBox.SelectionColor = tuple.color != null ? tuple.Item2.GetValueOrDefault() : textColor;
+                messageRichTextBox.SelectionColor = highlight.color != null ? highlight.color.GetValueOrDefault() : textColor;
                 // A null style gives the default FontStyle, which is Regular.
-                messageRichTextBox.SelectionFont = new Font("Segoe UI", 10F, tuple.style.GetValueOrDefault());
-                messageRichTextBox.AppendText(tuple.text + " ");
+                messageRichTextBox.SelectionFont = new Font("Segoe UI", 10F, highlight.style.GetValueOrDefault());
+                messageRichTextBox.AppendText(highlight.text + " ");
             }
 
             // Cursorı root'ta bırak

@@ -9,7 +9,7 @@ namespace GibUserAccount.WinForm.Tools
     {
         public static string XmlSerialize<T>(T input)
         {
-            XmlSerializer x = new XmlSerializer(typeof(T));
+            XmlSerializer serializer = new XmlSerializer(typeof(T));
             StreamReader sreader = null;
             MemoryStream mStream = null;
 
@@ -21,7 +21,7 @@ namespace GibUserAccount.WinForm.Tools
 
                 mStream = new MemoryStream();
                 XmlWriter writer = XmlWriter.Create(mStream, settings);
-                x.Serialize(writer, input);
+                serializer.Serialize(writer, input);
 
                 mStream.Seek(0, SeekOrigin.Begin);
                 sreader = new StreamReader(mStream);
@@ -54,8 +54,7 @@ namespace GibUserAccount.WinForm.Tools
 
         public static XmlDocument ProcessAccountToXmlDocument<T>(T data)
         {
-            T classData = data;
-            var req = new XmlDocument { InnerXml = XmlSerialize(classData) };
+            var req = new XmlDocument { InnerXml = XmlSerialize(data) };
 
             // The document is returned without its XML declaration, and only the first node is
             // checked for one.
